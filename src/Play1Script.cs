@@ -346,7 +346,7 @@ public class Play1Script : MonoBehaviour {
 			ClassicTx.text = "Tiles Easy";
 		}
 		Text NewBestTx = EasyGO.GetComponent<Text>();
-		NewBestTx.text = "BEST SCORE: " + PlayerPrefs.GetInt ("HIGHSCORE").ToString ();
+		NewBestTx.text = "BEST SCORE: " + PlayerPrefs.GetInt (HIGHSCORE).ToString ();
 		NewBestTx = ScoreGO.GetComponent<Text>();
 		NewBestTx.text = "";
 

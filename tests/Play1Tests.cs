@@ -68,12 +68,17 @@ public class Play1Tests {
 		return lines;
 	}
 
-	[Fact]
-	public void OpeningSetsUpTheBoardTheSongAndTheSamples () {
+	[Theory]
+	[InlineData (0, "Tiles Hard", "BEST SCORE: 7")]
+	[InlineData (1, "Tiles Easy", "BEST SCORE: 3")]
+	public void OpeningSetsUpTheBoardTheSongTheModesBestAndTheSamples (int easyMode, string mode, string best) {
 		PlayerPrefs.SetInt ("Diamonds", 12);
-		Play1Script script = Open ();
+		PlayerPrefs.SetInt ("HighScorePlay1", 7);
+		PlayerPrefs.SetInt ("HighScorePlay0", 3);
+		Play1Script script = Open (1, easyMode);
 		Assert.Equal ("Cold Water", TextOf ("TextSong"));
-		Assert.Equal ("Tiles Hard", TextOf ("TextMode"));
+		Assert.Equal (mode, TextOf ("TextMode"));
+		Assert.Equal (best, TextOf ("EasyGO"));
 		Assert.Equal ("12", TextOf ("TextDiamonds"));
 		Assert.Equal (new[] { 6, 11, 14, 20 }, Enumerable.Range (1, 20).Where (n => Tile (n) == "Black"));
 		Assert.Equal (16, Enumerable.Range (1, 20).Count (n => Tile (n) == "White"));
