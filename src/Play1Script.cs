@@ -13,8 +13,10 @@ using UnityEngine.Networking;
 /// <summary>
 /// Controls one play scene. The board is 20 tile buttons, Button1 to Button20, in groups of four
 /// (1-4, 5-8, 9-12, 13-16, 17-20), and each group is one row. A row is done when its black tiles
-/// are tapped. The song cell for that row is then played and BienChay moves on. The game ends on a
-/// wrong tap, on a black tile left below the tapped one, or on a late second tap.
+/// are tapped. The song cell for that row is then played and BienChay moves on. While playing, the
+/// rows move down, and a row that leaves the screen comes back above the top with the next song
+/// row's black tiles. The game ends on a wrong tap, on a black tile left below the tapped one, on a
+/// late second tap, or on a black tile carried off the bottom of the screen.
 /// </summary>
 public class Play1Script : MonoBehaviour {
 
@@ -1999,7 +2001,8 @@ public class Play1Script : MonoBehaviour {
 
 	/// <summary>
 	/// Per frame: end-of-game bookkeeping once, pause toggle, ads after a fail, tile blink and
-	/// game-over canvas, the second-tap timeout, the KTChuyenNguoc reset and the new-best flash.
+	/// game-over canvas, the second-tap timeout, the scroll and refill of the rows, the
+	/// KTChuyenNguoc reset when a black tile is carried off the bottom, and the new-best flash.
 	/// </summary>
 	void Update () {
 
@@ -2136,6 +2139,61 @@ HSS.Play ();
 			KTBlink = true;
 			PlayFail ();
 			KetThuc = true;
+		}
+
+		// While playing, every tile moves down at Speed. A row group that has gone below Button100
+		// comes back up by kcc, above the top row, white, with the black tile(s) of the next song
+		// row in the lanes RanDArray gives. A group that goes below with a black tile still on it
+		// was missed: the KTChuyenNguoc branch below ends the game.
+		if (BatDau && !KetThuc) {
+			for (int i = 1; i < 21; i++) {
+				gox = GameObject.Find ("Button" + i.ToString ());
+				Vt3Tam = gox.transform.position;
+				Vt3Tam.y -= Speed * Time.deltaTime;
+				gox.transform.position = Vt3Tam;
+			}
+			gox1 = GameObject.Find ("Button100");
+			for (int i = 1; i < 21; i += 4) {
+				gox = GameObject.Find ("Button" + i.ToString ());
+				if (gox.transform.position.y < gox1.transform.position.y) {
+					for (int j = i; j < i + 4; j++) {
+						imx = GameObject.Find ("Button" + j.ToString ()).GetComponent<Image> ();
+						if (imx.sprite == BlackS && !KTChuyenNguoc) {
+							NhomBi = i;
+							ButtonBiBlink = "Button" + j.ToString ();
+							MauBiBlink = BlackS;
+							Speed = 0;
+							PlayFail ();
+							KTChuyenNguoc = true;
+						}
+					}
+					if (!KTChuyenNguoc) {
+						for (int j = i; j < i + 4; j++) {
+							gox = GameObject.Find ("Button" + j.ToString ());
+							Vt3Tam = gox.transform.position;
+							Vt3Tam.y += kcc;
+							gox.transform.position = Vt3Tam;
+							gox.GetComponent<Image> ().sprite = WhiteS;
+						}
+						if (BienChayMau < DoDaiBai - 1) {
+							BienChayMau++;
+						} else {
+							BienChayMau = 0;
+						}
+						// One black tile for each tap that the row needs, each in the next lane of
+						// RanDArray. Lane 1 is the group's first button.
+						for (int k = 0; k < MotHai [BienChayMau]; k++) {
+							if (PosRD < 100) {
+								PosRD++;
+							} else {
+								PosRD = 0;
+							}
+							imx = GameObject.Find ("Button" + (i + RanDArray [PosRD] - 1).ToString ()).GetComponent<Image> ();
+							imx.sprite = BlackS;
+						}
+					}
+				}
+			}
 		}
 
 		// Shifts every tile up by one row height, moves the NhomBi group (NhomBi to NhomBi+3) to

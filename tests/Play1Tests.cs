@@ -215,6 +215,96 @@ public class Play1Tests {
 		Assert.True (On ("CanvasGO"));
 	}
 
+	static float Y (int button) {
+		return GameObject.Find ("Button" + button.ToString ()).transform.position.y;
+	}
+
+	/// <summary>
+	/// Taps song rows 0-3, waits until rows 4 and 5 are coloured on the groups that left the screen
+	/// (1-4, then 5-8), taps row 4, and gives the black tiles of row 5.
+	/// </summary>
+	static int[] PlayToRowFive (Play1Script script) {
+		Tap (6);
+		Tap (11);
+		Tap (14);
+		Tap (20);
+		Wait (0.75f);
+		Assert.Equal (new[] { script.RanDArray [4] }, Enumerable.Range (1, 4).Where (n => Tile (n) == "Black"));
+		Assert.InRange (Y (1) - Y (17), 479f, 481f);
+		Tap (script.RanDArray [4]);
+		return Enumerable.Range (5, 4).Where (n => Tile (n) == "Black").ToArray ();
+	}
+
+	[Theory]
+	[InlineData (0, 2)]
+	[InlineData (1, 1)]
+	public void ARowThatLeavesTheScreenComesBackOnTopWithTheNextSongRow (int easyMode, int taps) {
+		Play1Script script = Open (1, easyMode);
+		int[] row5 = PlayToRowFive (script);
+		Assert.Equal (Enumerable.Range (5, taps).Select (i => 4 + script.RanDArray [i]).OrderBy (n => n), row5);
+		Assert.Equal (4 + taps, script.PosRD);
+		Assert.Equal (5, script.BienChayMau);
+		Assert.Equal (new[] { "play g38.wav" }, Lines ().Where (line => line.StartsWith ("play g")).TakeLast (1));
+		foreach (int button in row5.SkipLast (1))
+			Tap (button);
+		Assert.DoesNotContain (Lines (), line => line.StartsWith ("play g"));
+		Tap (row5.Last ());
+		Assert.Equal (new[] { "play g19.wav", "play g38.wav" }, Lines ());
+		Assert.False (script.KetThuc);
+		Assert.Equal (5 + taps, script.CrScore);
+	}
+
+	[Fact]
+	public void AfterTheLastSongRowAndTheLastLaneTheRefillStartsAgainFromTheFirst () {
+		Play1Script script = Open ();
+		Tap (6);
+		script.BienChayMau = script.DoDaiBai - 1;
+		script.PosRD = 100;
+		Wait (0.4f);
+		Assert.Equal (0, script.BienChayMau);
+		Assert.Equal (0, script.PosRD);
+		Assert.Equal (new[] { script.RanDArray [0] }, Enumerable.Range (1, 4).Where (n => Tile (n) == "Black"));
+	}
+
+	[Fact]
+	public void ASecondTapMoreThanAFifthOfASecondLateEndsTheGame () {
+		Play1Script script = Open ();
+		int[] row5 = PlayToRowFive (script);
+		Tap (row5 [0]);
+		Wait (0.15f);
+		Assert.False (script.KetThuc);
+		Wait (0.1f);
+		Assert.True (script.KetThuc);
+		Assert.Equal ("Button" + row5 [1].ToString (), script.ButtonBiBlink);
+		Assert.Equal (new[] { "play g11.wav", "play g21.wav", "play g31.wav" }, Lines ().Where (line => line.StartsWith ("play g")).TakeLast (3));
+	}
+
+	[Fact]
+	public void ABlackTileCarriedOffTheBottomEndsTheGame () {
+		Play1Script script = Open ();
+		Tap (6);
+		Wait (1f);
+		Assert.False (script.KetThuc);
+		Wait (0.1f);
+		Assert.True (script.KetThuc);
+		Assert.Equal (9, script.NhomBi);
+		Assert.Equal ("Button11", script.ButtonBiBlink);
+		Assert.Equal (new[] { "play g11.wav", "play g21.wav", "play g31.wav" }, Lines ().Where (line => line.StartsWith ("play g")).TakeLast (3));
+		Assert.All (new[] { 9, 10, 11, 12 }, n => Assert.Equal (240f, Y (n)));
+		Assert.InRange (Y (13) - Y (9), 470f, 481f);
+		float lifted = Y (13);
+		HashSet<string> shown = new HashSet<string> ();
+		for (int frame = 0; frame < 30; frame++) {
+			PlayerLoop.Step ();
+			shown.Add (Tile (11));
+		}
+		Assert.Equal (new[] { "Black", "Red" }, shown.OrderBy (s => s));
+		Assert.Equal (new[] { "White", "White", "White" }, new[] { 9, 10, 12 }.Select (Tile));
+		Assert.Equal (lifted, Y (13));
+		Wait (1.5f);
+		Assert.True (On ("CanvasGO"));
+	}
+
 	[Fact]
 	public void BackPausesAndBackOrResumeGoesOn () {
 		Play1Script script = Open ();
@@ -223,8 +313,10 @@ public class Play1Tests {
 		Assert.True (On ("CanvasQuit"));
 		Assert.Equal (0, Time.timeScale);
 		float paused = Time.time;
+		float y = Y (1);
 		Wait (1);
 		Assert.Equal (paused, Time.time);
+		Assert.Equal (y, Y (1));
 		Back ();
 		Assert.False (On ("CanvasQuit"));
 		Assert.Equal (1, Time.timeScale);
