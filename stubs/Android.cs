@@ -60,12 +60,9 @@ namespace UnityEngine {
 	/// A Java object as the bridge hands it on: it keeps what is set on it by name.
 	/// </summary>
 	public class AndroidJavaObject {
-		public string className;
 		public Dictionary<string, object> values = new Dictionary<string, object> ();
 
-		public AndroidJavaObject (string className, params object[] args) {
-			this.className = className;
-		}
+		public AndroidJavaObject (string className, params object[] args) { }
 
 		/// <summary>
 		/// putExtra keeps a value under its key, any other call (setAction, setType) under the
