@@ -719,14 +719,14 @@ public class Play1Script : MonoBehaviour {
 			}
 		}
 		// After any tap, a black tile outside this button's row that sits lower on screen than the
-		// tapped button was passed by. The game ends with that tile blinking black.
+		// tapped button was passed by. The game ends with the first such tile found blinking black.
 		if (!KetThuc) {
 			for (int i = 1; i < 21; i++) {
 				if (i != 5 && i != 6 && i != 7 && i != 8) {
 					gox1 = GameObject.Find ("Button" + i.ToString ());
 					imx1 = gox1.GetComponent<Image> ();
 					if (imx1.sprite == BlackS) {
-						if (gox.transform.position.y > gox1.transform.position.y) {
+						if (gox.transform.position.y > gox1.transform.position.y && !KetThuc) {
 							Speed = 0 ;
 							KetThuc = true;
 							BDDemBlink = Time.time;
@@ -798,7 +798,7 @@ public class Play1Script : MonoBehaviour {
 					gox1 = GameObject.Find ("Button" + i.ToString ());
 					imx1 = gox1.GetComponent<Image> ();
 					if (imx1.sprite == BlackS) {
-						if (gox.transform.position.y > gox1.transform.position.y) {
+						if (gox.transform.position.y > gox1.transform.position.y && !KetThuc) {
 							Speed = 0 ;  
 							KetThuc = true;
 							BDDemBlink = Time.time;
@@ -863,7 +863,7 @@ public class Play1Script : MonoBehaviour {
 					gox1 = GameObject.Find ("Button" + i.ToString ());
 					imx1 = gox1.GetComponent<Image> ();
 					if (imx1.sprite == BlackS) {
-						if (gox.transform.position.y > gox1.transform.position.y) {
+						if (gox.transform.position.y > gox1.transform.position.y && !KetThuc) {
 							Speed = 0 ;
 							KetThuc = true;
 							BDDemBlink = Time.time;
@@ -927,7 +927,7 @@ public class Play1Script : MonoBehaviour {
 					gox1 = GameObject.Find ("Button" + i.ToString ());
 					imx1 = gox1.GetComponent<Image> ();
 					if (imx1.sprite == BlackS) {
-						if (gox.transform.position.y > gox1.transform.position.y) {
+						if (gox.transform.position.y > gox1.transform.position.y && !KetThuc) {
 							Speed = 0 ;  
 							KetThuc = true;
 							BDDemBlink = Time.time;
@@ -2104,8 +2104,9 @@ HSS.Play ();
 		}
 
 		// The first tap of a two-tap row was made and no second tap came within TGGiuaHaiPhim (0.2
-		// s). For example, a first tap at 5.00 s ends the game on the first frame after 5.20 s.
-		if (KTPhim1 && Time.time - TGPhim1 > TGGiuaHaiPhim ) {
+		// s) while the game goes on. For example, a first tap at 5.00 s ends the game on the first
+		// frame after 5.20 s.
+		if (KTPhim1 && !KetThuc && Time.time - TGPhim1 > TGGiuaHaiPhim ) {
 
 
 
@@ -2582,41 +2583,28 @@ HSS.Play ();
 
 		// Sets the flag that makes later Awakes try to sign in on their own.
 		PlayerPrefs.SetInt ("PlayGame",1);
-		Social.localUser.Authenticate((bool success) => {
-			if (success == true) {
+		// The scores are reported and the leaderboard shown once the sign-in has ended.
+		Social.localUser.Authenticate((bool signedIn) => {
+			if (signedIn == true) {
 				PlayerPrefs.SetInt ("DaLogin",1);
 			}
-			return;
+			Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay0"), "LEADERBOARD_ID_PLAY0", success => {
+				return ;});
+			Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay1"), "LEADERBOARD_ID_PLAY1", success => {
+				return ;});
+			
+			Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay2"), "LEADERBOARD_ID_PLAY2", success => {
+				return ;});
+			
+			Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay3"), "LEADERBOARD_ID_PLAY3", success => {
+				return ;});
+			
+			Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay4"), "LEADERBOARD_ID_PLAY4", success => {
+				return ;});
+			Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay5"), "LEADERBOARD_ID_PLAY5", success => {
+				return ;});
+			Social.ShowLeaderboardUI ();
 		});
-
-		if (PlayerPrefs.GetInt ("DaLogin") == 0) {
-			Social.localUser.Authenticate ((bool success) => {
-				if (success == true) {
-					PlayerPrefs.SetInt ("DaLogin", 1);
-				}
-				return;
-			});
-
-		}
-		Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay0"), "LEADERBOARD_ID_PLAY0", success => {
-			return ;});
-		Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay1"), "LEADERBOARD_ID_PLAY1", success => {
-			return ;});
-		
-		Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay2"), "LEADERBOARD_ID_PLAY2", success => {
-			return ;});
-		
-		Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay3"), "LEADERBOARD_ID_PLAY3", success => {
-			return ;});
-		
-		Social.ShowLeaderboardUI();
-		Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay4"), "LEADERBOARD_ID_PLAY4", success => {
-			return ;});
-		Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay5"), "LEADERBOARD_ID_PLAY5", success => {
-			return ;});
-		Social.ShowLeaderboardUI ();
-
-		Social.ShowLeaderboardUI ();
 
 	}
 
