@@ -390,7 +390,7 @@ public class Play1Script : MonoBehaviour {
 				// The integer form of Random.Range excludes the maximum, so this gives 1 to
 				// SoBaiUnlock. For example, with 3 songs bought it returns 1, 2 or 3, which picks
 				// the 1st, 2nd or 3rd bought song in order of number.
-				int Extra1 = UnityEngine.Random.Range (1, SoBaiUnlock + 1);
+				int ThuTuBaiChon = UnityEngine.Random.Range (1, SoBaiUnlock + 1);
 
 				int Count = 0;
 
@@ -398,7 +398,7 @@ public class Play1Script : MonoBehaviour {
 					
 					if (PlayerPrefs.GetInt ("Buy" + i.ToString ()) == 1) {
 						Count++;
-						if (Count == Extra1) {
+						if (Count == ThuTuBaiChon) {
 							if (i == 1) {
 								BaiDuocChon = Bai1;
 								textSong.text = TenBai1;
@@ -2115,7 +2115,7 @@ HSS.Play ();
 			Speed = 0 ;
  
 			// Finds the black tile lowest on screen (smallest y) to blink as the missed one.
-			float ViTriMax = 99999F; // Tìm 
+			float ViTriMin = 99999F;
 			// If no tile is black, Button1 is the one that blinks.
 			int ButtonThu = 1;
 
@@ -2125,8 +2125,8 @@ HSS.Play ();
 				imx = gox.GetComponent<Image> ();
 				if (imx.sprite == BlackS) {
 
-					if (gox.transform.position.y < ViTriMax) {
-						ViTriMax = gox.transform.position.y;
+					if (gox.transform.position.y < ViTriMin) {
+						ViTriMin = gox.transform.position.y;
 						ButtonThu = i;
 					}
 				}
@@ -2203,9 +2203,9 @@ HSS.Play ();
 			
 			for (int i = 1; i < 21; i++) {
 				gox = GameObject.Find ("Button" + i.ToString ());
-				Vector3 tamvt3fecsd = gox.transform.position;
-				tamvt3fecsd.y += kc;
-				gox.transform.position=tamvt3fecsd;
+				Vector3 Vt3Moi = gox.transform.position;
+				Vt3Moi.y += kc;
+				gox.transform.position=Vt3Moi;
 
 			}
 			for (int i = NhomBi; i < NhomBi + 4; i++) {
