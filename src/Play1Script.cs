@@ -360,20 +360,16 @@ public class Play1Script : MonoBehaviour {
 
 		// One starting black tile per row group: Button6 (5-8), Button11 (9-12), Button14 (13-16)
 		// and Button20 (17-20). Button6Click is the tap that starts the game.
-		int Num = 6 ;
-		GameObject NhomChon = GameObject.Find ("Button" + Num.ToString ());
+		GameObject NhomChon = GameObject.Find ("Button6");
 		Image imNhomChon =NhomChon.GetComponent <Image> ();
 		imNhomChon.sprite = BlackS;
-		Num = 11;
-		NhomChon = GameObject.Find ("Button" + Num.ToString ());
+		NhomChon = GameObject.Find ("Button11");
 		imNhomChon =NhomChon.GetComponent <Image> ();
 		imNhomChon.sprite = BlackS;
-		Num = 14;
-		NhomChon = GameObject.Find ("Button" + Num.ToString ());
+		NhomChon = GameObject.Find ("Button14");
 		imNhomChon =NhomChon.GetComponent <Image> ();
 		imNhomChon.sprite = BlackS;
-		Num = 20;
-		NhomChon = GameObject.Find ("Button" + Num.ToString ());
+		NhomChon = GameObject.Find ("Button20");
 		imNhomChon =NhomChon.GetComponent <Image> ();
 		imNhomChon.sprite = BlackS;
 
@@ -2524,8 +2520,7 @@ HSS.Play ();
 
 	public void MoreGameClick() {
 		ClickS.Play ();
-		string url = "https://play.google.com/store/apps/developer?id=zalvaZo+Games";
-		Application.OpenURL(url);
+		Application.OpenURL("https://play.google.com/store/apps/developer?id=zalvaZo+Games");
 	}
 
 	/// <summary>
