@@ -1,4 +1,4 @@
-// The jobs of ../shared/jobs.md, each through Play1Script as the scene stand-in joins it. The
+// What the scene Play1 does, each part through Play1Script as the scene stand-in joins it. The
 // engine's state is static, so each test starts from a fresh PlayerPrefs and the tests run one at
 // a time.
 using System;
