@@ -337,15 +337,15 @@ public class Play1Script : MonoBehaviour {
 		imi = ImageGO.GetComponent<Image>();
 		imi.sprite = RedS;
 
-		Text ClassicTx = GameObject.Find ("TextMode").GetComponent<Text> ();
+		Text ModeTx = GameObject.Find ("TextMode").GetComponent<Text> ();
 		// The best-score key depends on the mode: HighScorePlay1 for hard (EasyMode 0) and
 		// HighScorePlay0 for easy. Update reads and writes the same key.
 		if (PlayerPrefs.GetInt ("EasyMode") == 0) { 
-			ClassicTx.text = "Tiles Hard";
+			ModeTx.text = "Tiles Hard";
 			HIGHSCORE = "HighScorePlay1";
 		} else {
 			HIGHSCORE = "HighScorePlay0";
-			ClassicTx.text = "Tiles Easy";
+			ModeTx.text = "Tiles Easy";
 		}
 		Text NewBestTx = EasyGO.GetComponent<Text>();
 		NewBestTx.text = "BEST SCORE: " + PlayerPrefs.GetInt (HIGHSCORE).ToString ();
